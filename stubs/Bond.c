@@ -11,11 +11,11 @@ int main(int argc, char **argv)
 {
     float *page = mmap((void *)0x431B8000, 4096, PROT_READ | PROT_WRITE,
                        MAP_PRIVATE | MAP_ANONYMOUS | MAP_FIXED_NOREPLACE, -1, 0);
-    float *walk = page + 0x7F8 / 4, *run = page + 0x7FC / 4;
     if (page == MAP_FAILED || argc < 3)
     {
         return 1;
     }
+    float *walk = page + 0x7F8 / 4, *run = page + 0x7FC / 4;
     // Lets a process that is not Bond's parent read its memory.
     prctl(PR_SET_PTRACER, PR_SET_PTRACER_ANY);
     *walk = strtof(argv[1], NULL);
