@@ -163,10 +163,18 @@ namespace WindowsFormsApp1
             if (this.textSpeed.InvokeRequired)
             {
                 // Invoke blocks the worker until the UI thread has set the text.
-                this.textSpeed.Invoke((MethodInvoker)delegate
+                try
                 {
-                    this.textSpeed.Text = text;
-                });
+                    this.textSpeed.Invoke((MethodInvoker)delegate
+                    {
+                        this.textSpeed.Text = text;
+                    });
+                }
+                catch (InvalidOperationException)
+                {
+                    // The form has been closed: the loop ends after this pass.
+                    cancelPending = true;
+                }
             }
             else
             {

@@ -67,6 +67,14 @@ namespace WindowsFormsApp1.Tests
                     bond.StandardInput.WriteLine("0 30.9");
                     Pump(() => label.Text == "30");
                     Assert.Equal("30", label.Text);
+
+                    // The window closes just after a tick starts a loop, so that no later tick asks it
+                    // to stop: it ends after its next pass.
+                    Pump(() => !Field<bool>(form, "isBusy"));
+                    Pump(() => Field<bool>(form, "isBusy"));
+                    form.Close();
+                    Pump(() => !Field<bool>(form, "isBusy"));
+                    Assert.False(Field<bool>(form, "isBusy"));
                 }
                 finally
                 {
