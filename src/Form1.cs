@@ -115,15 +115,15 @@ namespace WindowsFormsApp1
                     m.GetProcessHandle(processName);
 
                     byte[] data = m.ReadMemory(walkSpeedAddress, 4);
-                    float two_var = BitConverter.ToSingle(data, 0);
+                    float walkSpeed = BitConverter.ToSingle(data, 0);
                     // Get absolute value of the float, positive only
-                    two_var = System.Math.Abs(two_var);
+                    walkSpeed = System.Math.Abs(walkSpeed);
 
                     byte[] data2 = m.ReadMemory(runSpeedAddress, 4);
-                    float single_var = BitConverter.ToSingle(data2, 0);
-                    single_var = System.Math.Abs(single_var);
+                    float runSpeed = BitConverter.ToSingle(data2, 0);
+                    runSpeed = System.Math.Abs(runSpeed);
 
-                    setLabelText(getMaxIntValue(two_var, single_var).ToString());
+                    setLabelText(getMaxIntValue(walkSpeed, runSpeed).ToString());
                     Thread.Sleep(25);
                 }
             });
@@ -131,17 +131,17 @@ namespace WindowsFormsApp1
 
         /// <summary>
         /// Returns the larger magnitude, truncated toward zero, e.g. 12.7 and 9.3 give 12. If
-        /// two_var is 0, single_var is used. NaN or infinity makes the decimal cast throw
+        /// walkSpeed is 0, runSpeed is used. NaN or infinity makes the decimal cast throw
         /// OverflowException.
         /// </summary>
-        private decimal getMaxIntValue(float two_var, float single_var)
+        private decimal getMaxIntValue(float walkSpeed, float runSpeed)
         {
-            if (two_var > 0 && two_var > single_var)
+            if (walkSpeed > 0 && walkSpeed > runSpeed)
             {
-                single_var = two_var;
+                runSpeed = walkSpeed;
             }
             // Truncate fractional parts
-            decimal result = (decimal)single_var;
+            decimal result = (decimal)runSpeed;
             result = decimal.Truncate(result);
 
             return result;
